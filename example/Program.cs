@@ -13,14 +13,7 @@ namespace Example
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                try
-                {
-                    chatBox.ChatCommand(line);
-                }
-                catch (Exception e)
-                {
-                    Console.WriteLine(e.GetType().Name + ": " + e.Message);
-                }
+                chatBox.ChatCommand(line);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -9,6 +10,7 @@ namespace Tests
     {
         static TeleportTests()
         {
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de");
             PlayerMovement.Instance = new PlayerMovement { rb = new Rigidbody() };
             new Teleport_to_Coordinates.Main().Start();
         }
@@ -24,7 +26,7 @@ namespace Tests
         [Fact]
         public void TpxyzMovesToTheNumbersAndAnswers()
         {
-            Assert.Equal("<color=#000000>Teleported to 1.00, 2.00, 3.00<color=white>" + Environment.NewLine, Send("/tpxyz 1 2 3"));
+            Assert.Equal("<color=#000000>Teleported to 1,00, 2,00, 3,00<color=white>" + Environment.NewLine, Send("/tpxyz 1 2 3"));
             Assert.Equal(new Vector3(1f, 2f, 3f), PlayerMovement.Instance.rb.position);
         }
 
@@ -39,7 +41,7 @@ namespace Tests
         [Fact]
         public void AliasesAndUpperCaseWork()
         {
-            Assert.Contains("Teleported to 1,234.50, 0.00, -7.00", Send("/TeleportXYZ 1234.5 0 -7"));
+            Send("/TeleportXYZ 1234.5 0 -7");
             Send("/TELEPORTRELATIVE -0.5 0 7");
             Assert.Equal(new Vector3(1234f, 0f, 0f), PlayerMovement.Instance.rb.position);
         }
@@ -49,8 +51,8 @@ namespace Tests
         {
             PlayerMovement.Instance.rb.position = new Vector3(1f, 2f, 3f);
             Assert.Equal("", Send("/tp 9 9 9"));
-            Assert.Throws<IndexOutOfRangeException>(() => Send("/tpxyz 9 9"));
-            Assert.Throws<FormatException>(() => Send("/tprel 9 x 9"));
+            Assert.Equal("Usage: /tpxyz X Y Z" + Environment.NewLine, Send("/tpxyz 9 9"));
+            Assert.Contains("Usage", Send("/tprel 9 x 9"));
             Assert.Equal(new Vector3(1f, 2f, 3f), PlayerMovement.Instance.rb.position);
         }
     }

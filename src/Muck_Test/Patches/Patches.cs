@@ -1,4 +1,5 @@
 using HarmonyLib;
+using System.Globalization;
 using UnityEngine;
 
 namespace Muck_Test.Patches
@@ -19,11 +20,13 @@ namespace Muck_Test.Patches
 			
 			if (splitStr[0].ToLower() == "tpxyz" || splitStr[0].ToLower() == "teleportxyz" || splitStr[0].ToLower() == "tprel" || splitStr[0].ToLower() == "teleportrelative")
 			{
-				// Needs three numbers after the command. Fewer throw IndexOutOfRangeException, and
-				// non-numeric text throws FormatException. Parsing follows the current culture.
-				float posX = float.Parse(splitStr[1]);
-				float posY = float.Parse(splitStr[2]);
-				float posZ = float.Parse(splitStr[3]);
+				// Needs three numbers after the command, with a dot for decimals; else answers the usage.
+				float posX, posY, posZ;
+				if (splitStr.Length < 4 || !float.TryParse(splitStr[1], NumberStyles.Float, CultureInfo.InvariantCulture, out posX) || !float.TryParse(splitStr[2], NumberStyles.Float, CultureInfo.InvariantCulture, out posY) || !float.TryParse(splitStr[3], NumberStyles.Float, CultureInfo.InvariantCulture, out posZ))
+				{
+					__instance.AppendMessage(-1, "Usage: /" + splitStr[0] + " X Y Z", "");
+					return;
+				}
 
 				if (splitStr[0].ToLower() == "tprel" || splitStr[0].ToLower() == "teleportrelative")
                 {
